@@ -57,10 +57,10 @@ namespace JalteMex.Param
                 else
                 {
                     // Unparseable text sets Value to NaN; in-format text that fails the limits is
-                    // still stored in Value.
+                    // still stored in Value; empty text keeps Value.
                     if (err == "Incorrect numeric format!")
                         pf.Value = double.NaN;
-                    else
+                    else if (val.Length > 0)
                         pf.Value = Convert.ToDouble(val);
                     return new ValidationResult(err);
                 }

@@ -55,10 +55,10 @@ namespace JalteMex.Param
                 else
                 {
                     // Unparseable text leaves Value at int.MinValue as a marker; parseable text
-                    // outside the limits is stored anyway.
+                    // outside the limits is stored anyway; empty text keeps Value.
                     if (err == "Incorrect numeric format!")
                         pi.Value = int.MinValue;
-                    else
+                    else if (val.Length > 0)
                         pi.Value = Convert.ToInt32(val);
                     return new ValidationResult(err);
                 }

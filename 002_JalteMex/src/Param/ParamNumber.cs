@@ -115,4 +115,21 @@ public class ParamNumber<T> : ParamBase<T> where T : IComparable
 
         return limVal;
     }
+
+    /// <summary>
+    /// Empty when val meets both comparisons that Limit prints, else a message naming the limit.
+    /// </summary>
+    public string ValidateLimit(T val)
+    {
+        return Meets(val, MinComp, MinVal) && Meets(val, MaxComp, MaxVal) ? string.Empty : $"Out of limits: {Limit}";
+    }
+
+    private static bool Meets(T val, string comp, T lim) => comp switch
+    {
+        ">=" => val.CompareTo(lim) >= 0,
+        ">" => val.CompareTo(lim) > 0,
+        "<=" => val.CompareTo(lim) <= 0,
+        "<" => val.CompareTo(lim) < 0,
+        _ => true,
+    };
 }
