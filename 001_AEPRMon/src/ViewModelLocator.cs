@@ -2,7 +2,6 @@ using CommunityToolkit.Mvvm.DependencyInjection;
 using Microsoft.Extensions.DependencyInjection;
 using MvvmDialogs;
 using MvvmDialogs.FrameworkDialogs;
-using MvvmDialogs.Presenters;
 
 namespace AEPRMon
 {
