@@ -42,11 +42,8 @@ namespace Stubs
         private readonly Thread thread;
         private volatile bool stop;
 
-        public int Port { get; }
-
         public Device6301(int port, int address, string hwVersion, string fwVersion, string serialNumber)
         {
-            Port = port;
             this.address = address;
             this.hwVersion = hwVersion;
             this.fwVersion = fwVersion;
