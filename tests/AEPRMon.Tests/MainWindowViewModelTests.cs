@@ -1,7 +1,10 @@
+using System;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.IO;
 using System.Linq;
 using AEPRMon.ViewModels;
+using JalteMex;
 using MvvmDialogs;
 using MvvmDialogs.FrameworkDialogs.FolderBrowser;
 using Xunit;
@@ -16,7 +19,7 @@ public class MainWindowViewModelTests
     private class RecordingDialogs : IDialogService
     {
         public List<IModalDialogViewModel> Shown { get; } = new();
-        public System.Action<IModalDialogViewModel> User { get; set; } = _ => { };
+        public Action<IModalDialogViewModel> User { get; set; } = _ => { };
 
         public bool? ShowDialog(INotifyPropertyChanged ownerViewModel, IModalDialogViewModel viewModel)
         {
@@ -36,6 +39,36 @@ public class MainWindowViewModelTests
 
         MainWindowViewModel.LogStatusMessage("hello log");
         Assert.Contains("hello log", vm.StatusLog);
+    }
+
+    [Fact]
+    public void Settings_WithNoIni_StartFromDefaults_AndOkSavesInPascals()
+    {
+        string start = Directory.GetCurrentDirectory();
+        Directory.SetCurrentDirectory(Directory.CreateTempSubdirectory().FullName);
+        try
+        {
+            var dialogs = new RecordingDialogs
+            {
+                User = d =>
+                {
+                    var cfg = (InstrCfg_DVM)d;
+                    Assert.Equal("aepr", cfg.BaseName);
+                    cfg.Address.Text = "12";
+                    cfg.OkCommand.Execute(null);
+                }
+            };
+            new MainWindowViewModel(dialogs).SettingsCommand.Execute(null);
+
+            var ini = new SAIConfigIni(Path.GetFileName(Environment.CurrentDirectory + "\\" + "AEPRMon.ini"), true);
+            Assert.Equal(12, ini.Read(0, "Program", "Address"));
+            Assert.Equal(E_COMPort.AutoDetect, ini.Read(E_COMPort.COM1, "Program", "Port"));
+            Assert.Equal(400000.0, ini.Read(0.0, "Program", "PDrainTh"));
+        }
+        finally
+        {
+            Directory.SetCurrentDirectory(start);
+        }
     }
 
     [Fact]

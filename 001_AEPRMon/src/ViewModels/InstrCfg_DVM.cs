@@ -188,20 +188,18 @@ namespace AEPRMon.ViewModels
         public InstrCfg_DVM(IDialogService ds)
         {
             dlgService = ds;
-            // If the ini file is missing, this returns before _cfg and any parameter are created,
-            // so they all stay null.
+            // If the ini file is missing, the defaults below stay and SaveSettings creates the file.
             if (!File.Exists(_iniFn))
             {
                 LogStatusMessage($"InstrCfg file {_iniFn} not found");
-                return;
             }
             _cfg = new SAIConfigIni(Path.GetFileName(_iniFn), true);
             BaseName = "";
             DataFolder = "";
 
-            List<string> ports = SerialPort.GetPortNames().ToList();
-            // AutoDetect takes index 0. Every port name must match an E_COMPort member, because
-            // Enum.Parse throws for any other name.
+            List<string> ports = SerialPort.GetPortNames().Where(p => Enum.IsDefined(typeof(E_COMPort), p)).ToList();
+            // AutoDetect takes index 0. Port names that match no E_COMPort member are left out,
+            // because Enum.Parse throws for them.
             ports.Insert(0, "AutoDetect");
             List<Enum> portEnum = new List<Enum>();
             foreach (var port in ports)
