@@ -34,6 +34,10 @@ public class ParamTests
         Assert.Equal(150, p.Value);
         Assert.Equal(new[] { "Out of limits: X >= 1, X <= 99" }, Errors(p));
 
+        p.Text = "150.5";
+        Assert.Equal(150, p.Value);
+        Assert.Equal(new[] { "Out of limits: X >= 1, X <= 99" }, Errors(p));
+
         p.Text = "7";
         Assert.Equal(7, p.Value);
         Assert.False(p.HasErrors);
@@ -61,6 +65,15 @@ public class ParamTests
         p.Text = "10";
         Assert.Equal(10.0, p.Value);
         Assert.Equal(new[] { "Out of limits: X >= 0, X < 10" }, Errors(p));
+    }
+
+    [Fact]
+    public void ParamS_TextEdit_SetsValue()
+    {
+        var p = new ParamS("old", "Name", "", "Base Name", "");
+        p.Text = "new";
+        Assert.Equal("new", p.Value);
+        Assert.Equal("new", p.Text);
     }
 
     [Theory]

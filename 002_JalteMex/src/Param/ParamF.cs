@@ -1,5 +1,6 @@
 using System;
 using System.ComponentModel.DataAnnotations;
+using System.Globalization;
 
 
 namespace JalteMex.Param
@@ -61,7 +62,7 @@ namespace JalteMex.Param
                     if (err == "Incorrect numeric format!")
                         pf.Value = double.NaN;
                     else if (val.Length > 0)
-                        pf.Value = Convert.ToDouble(val);
+                        pf.Value = Convert.ToDouble(val.Replace(",", "."), CultureInfo.GetCultureInfo("en-US"));
                     return new ValidationResult(err);
                 }
             }

@@ -1,5 +1,6 @@
 using System;
 using System.ComponentModel.DataAnnotations;
+using System.Globalization;
 
 namespace JalteMex.Param
 {
@@ -59,7 +60,7 @@ namespace JalteMex.Param
                     if (err == "Incorrect numeric format!")
                         pi.Value = int.MinValue;
                     else if (val.Length > 0)
-                        pi.Value = Convert.ToInt32(val);
+                        pi.Value = Convert.ToInt32(Convert.ToDouble(val.Replace(",", "."), CultureInfo.GetCultureInfo("en-US")));
                     return new ValidationResult(err);
                 }
             }

@@ -31,12 +31,13 @@ namespace JalteMex.Param
         {
             get
             {
-                // The shown text always mirrors Value, whatever was last assigned to Text.
+                // The shown text mirrors Value, which each assignment to Text sets.
                 text = Value.ToString();
                 return text;
             }
             set
             {
+                Value = value;
                 this.SetProperty(ref text, value);
             }
         }
