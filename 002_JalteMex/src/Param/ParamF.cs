@@ -1,6 +1,5 @@
 using System;
 using System.ComponentModel.DataAnnotations;
-using System.Globalization;
 
 
 namespace JalteMex.Param
@@ -62,7 +61,7 @@ namespace JalteMex.Param
                     if (err == "Incorrect numeric format!")
                         pf.Value = double.NaN;
                     else if (val.Length > 0)
-                        pf.Value = Convert.ToDouble(val.Replace(",", "."), CultureInfo.GetCultureInfo("en-US"));
+                        pf.Value = ParseText(val);
                     return new ValidationResult(err);
                 }
             }

@@ -1,6 +1,5 @@
 using System;
 using System.ComponentModel.DataAnnotations;
-using System.Globalization;
 
 namespace JalteMex.Param
 {
@@ -60,7 +59,7 @@ namespace JalteMex.Param
                     if (err == "Incorrect numeric format!")
                         pi.Value = int.MinValue;
                     else if (val.Length > 0)
-                        pi.Value = Convert.ToInt32(Convert.ToDouble(val.Replace(",", "."), CultureInfo.GetCultureInfo("en-US")));
+                        pi.Value = ParseText(val);
                     return new ValidationResult(err);
                 }
             }

@@ -97,8 +97,7 @@ public class ParamNumber<T> : ParamBase<T> where T : IComparable
             {
                 // Commas become dots and parsing uses en-US, so both "1,5" and "1.5" read as 1.5;
                 // the double is then converted to T.
-                val = (T)System.Convert.ChangeType(System.Convert.ToDouble(strValue.Replace(",", "."),
-                    CultureInfo.GetCultureInfo("en-US")), typeof(T));
+                val = ParseText(strValue);
             }
             catch
             {
@@ -115,6 +114,13 @@ public class ParamNumber<T> : ParamBase<T> where T : IComparable
 
         return limVal;
     }
+
+    /// <summary>
+    /// The text read as Validate reads it; the out-of-limit branches of ParamI and ParamF store it too.
+    /// </summary>
+    protected static T ParseText(string strValue) =>
+        (T)System.Convert.ChangeType(System.Convert.ToDouble(strValue.Replace(",", "."),
+            CultureInfo.GetCultureInfo("en-US")), typeof(T));
 
     /// <summary>
     /// Empty when val meets both comparisons that Limit prints, else a message naming the limit.
