@@ -158,7 +158,7 @@ namespace AEPRMon
                 if (ComPort.IsOpen)
                 {
                     // Writes directly because Out and OutIn refuse to send until Connected is set.
-                    ComWriteString($"ID");
+                    ComWriteString("ID");
                     String id = ComReadString();
                     if (!id.Contains("6301"))
                     {

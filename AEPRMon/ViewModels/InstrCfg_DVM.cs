@@ -201,27 +201,25 @@ namespace AEPRMon.ViewModels
             // AutoDetect takes index 0. Port names that match no E_COMPort member are left out,
             // because Enum.Parse throws for them.
             ports.Insert(0, "AutoDetect");
-            List<Enum> portEnum = new List<Enum>();
+            List<Enum> enumValues = new List<Enum>();
             foreach (var port in ports)
             {
-                E_COMPort portEnm = (E_COMPort)Enum.Parse(typeof(E_COMPort), port);
-                portEnum.Add(portEnm);
+                enumValues.Add(Enum.Parse<E_COMPort>(port));
             }
 
-            ComPort = new ParamC(E_COMPort.AutoDetect, "Port", "", "COM Port", "Select COM Port", ports.ToArray(), portEnum.ToArray());
+            ComPort = new ParamC(E_COMPort.AutoDetect, "Port", "", "COM Port", "Select COM Port", ports.ToArray(), enumValues.ToArray());
 
             List<string> bauds = new List<string>();
             // Labels are the enum's numeric values. Both this loop and the value list below use
             // Enum.GetValues order, so label and value indexes line up.
             foreach (int baud in Enum.GetValues(typeof(E_COMBaud)))
             {
-                string str = $"{baud}";
-                bauds.Add(str);
+                bauds.Add($"{baud}");
             }
 
-            portEnum = Enum.GetValues(typeof(E_COMBaud)).Cast<Enum>().ToList();
+            enumValues = Enum.GetValues(typeof(E_COMBaud)).Cast<Enum>().ToList();
 
-            ComBaud = new ParamC(E_COMBaud.B9600, "Baud", "", "Baud Rate", "Select Baud Rate", bauds.ToArray(), portEnum.ToArray());
+            ComBaud = new ParamC(E_COMBaud.B9600, "Baud", "", "Baud Rate", "Select Baud Rate", bauds.ToArray(), enumValues.ToArray());
 
             // The pressure defaults below are in pascals, which matches this unit until
             // LoadSettings reads the stored one.
@@ -229,13 +227,13 @@ namespace AEPRMon.ViewModels
             Address = new ParamI(1, "Address", "", "Address", "Device Address", 1, ">=", 99, "<=");
             PrdTime = new ParamI(1000, "PrdTime", "", "Time Constant (ms)", "This is the amount of time over which to apply a First Order Filter\nto the pressure reading", 5, ">=", 60000, "<=");
 
-            PDrainTh = new ParamF(400000, "PDrainTh", "", $"Pressure Drain Threshold", "Pressure threshold, when exceeded, selects HP drain valve (needle)\ninstead of LP (non-needle) valve during automatic/manual drain operation", 0, ">=", 10000000, "<=");
+            PDrainTh = new ParamF(400000, "PDrainTh", "", "Pressure Drain Threshold", "Pressure threshold, when exceeded, selects HP drain valve (needle)\ninstead of LP (non-needle) valve during automatic/manual drain operation", 0, ">=", 10000000, "<=");
 
-            MaxDevP = new ParamF(10000, "MaxDevP", "", $"Allowable Pressure Deviation", "Minimum difference between set and actual pressure\nthat triggers a 'Pressure Deviation Excessive' alarm", 0, ">=", 10000000, "<=");
+            MaxDevP = new ParamF(10000, "MaxDevP", "", "Allowable Pressure Deviation", "Minimum difference between set and actual pressure\nthat triggers a 'Pressure Deviation Excessive' alarm", 0, ">=", 10000000, "<=");
 
-            MaxP = new ParamF(100000, "MaxP", "", $"Maximum Pressure", "Pressure upper limit that triggers\n'High Pressure' alarm", 0, ">=", 10000000, "<=");
+            MaxP = new ParamF(100000, "MaxP", "", "Maximum Pressure", "Pressure upper limit that triggers\n'High Pressure' alarm", 0, ">=", 10000000, "<=");
 
-            MaxRateP = new ParamF(100000, "MaxRateP", "", $"Allowable -dP/dt", "Minimum pressure change in 1s that triggers a\n'Pressure Change Rate High' (membrane failure) alarm", 0, ">=", 10000000, "<=");
+            MaxRateP = new ParamF(100000, "MaxRateP", "", "Allowable -dP/dt", "Minimum pressure change in 1s that triggers a\n'Pressure Change Rate High' (membrane failure) alarm", 0, ">=", 10000000, "<=");
 
             // Must run after the parameters exist, because each read falls back to the current
             // Value as its default.

@@ -11,11 +11,11 @@ namespace AEPRMon.Views
             InitializeComponent();
             // The name must match the embedded resource exactly. Otherwise the stream is null and
             // Load fails.
-            var fileStream30 = GetExecutingAssembly().GetManifestResourceStream("AEPRMon.extras.notices.rtf");
+            var noticesStream = GetExecutingAssembly().GetManifestResourceStream("AEPRMon.extras.notices.rtf");
             // Selecting everything first makes Load replace the whole document instead of
             // inserting at the caret.
             rtb.SelectAll();
-            rtb.Selection.Load(fileStream30, DataFormats.Rtf);
+            rtb.Selection.Load(noticesStream, DataFormats.Rtf);
         }
     }
 }
